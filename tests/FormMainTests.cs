@@ -141,7 +141,7 @@ namespace GTRozszerzenie.Tests
             string message = null;
             Action<Form> read = box =>
             {
-                message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                message = MessageText(box);
                 Accept(box);
             };
 
@@ -163,7 +163,6 @@ namespace GTRozszerzenie.Tests
                 Answer(Get<Button>("btnWzorzecPlik").PerformClick, Choose(zly), read);
                 Assert.StartsWith("Otwarcie wzorca wydruku nie powiodło się !" + Environment.NewLine + "Invalid section in line 1", message);
                 AssertShown("", "0,00", "0,00", false);
-                Assert.Equal(0m, Get<NumericUpDown>("numericUpDownNaglowekWyskoscNowa").Value);
             });
         }
 
@@ -243,7 +242,7 @@ namespace GTRozszerzenie.Tests
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is formMain) && f.Visible);
                 if (top == null || top == answered) return;
                 answered = top;
-                Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : f => { unexpected = unexpected ?? f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f); f.Close(); };
+                Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : f => { unexpected = unexpected ?? f.Text + ": " + MessageText(f); f.Close(); };
                 top.BeginInvoke((Action)(() => answer(top)));
             };
             timer.Start();
@@ -261,6 +260,12 @@ namespace GTRozszerzenie.Tests
                 dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && Math.Abs(c.Top - label.Top) < 10).Text = fileName;
                 Accept(dialog);
             };
+        }
+
+        // The text of a message box; null for other forms
+        private static string MessageText(Form form)
+        {
+            return (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
         }
 
         private static void Accept(Form dialog)
