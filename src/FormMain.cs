@@ -56,8 +56,9 @@ namespace GTRozszerzenie
                         // Test if it is the start of the proper ReportHeader section
                         if (section.Name == "ReportHeader") inReportHeader = true;
 
-                        // Measure height inside the ReportHeader section
-                        if (inReportHeader && !section.Suppress && !section.UnderlaySection)
+                        // Measure height inside the ReportHeader section; the free section (no
+                        // report objects) is not part of the minimum
+                        if (inReportHeader && !section.Suppress && !section.UnderlaySection && section.ReportObjects.Count > 0)
                             reportHeaderHeightMin += section.Height;
 
                         // Test if it is the end of the proper ReportHeader section

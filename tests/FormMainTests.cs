@@ -65,6 +65,7 @@ namespace GTRozszerzenie.Tests
         public void OpenShowsHeaderHeights()
         {
             string path = Template("wzorzec.rpt", Wzorzec);
+            string wewnatrz = Template("wewnatrz.rpt", "RH ReportHeader 567 False False 3\nRH Wolna 850 False False 0\n");
             Run(() =>
             {
                 Answer(Get<Button>("btnWzorzecPlik").PerformClick, Choose(path));
@@ -73,6 +74,10 @@ namespace GTRozszerzenie.Tests
                 // Cancel changes nothing
                 Answer(Get<Button>("btnWzorzecPlik").PerformClick, Cancel);
                 AssertShown(path, "1,53", "3,03", true);
+
+                // A free section inside the header range is counted once, not in the minimum
+                Answer(Get<Button>("btnWzorzecPlik").PerformClick, Choose(wewnatrz));
+                AssertShown(wewnatrz, "1,00", "2,50", true);
             });
         }
 
