@@ -24,7 +24,7 @@ namespace GTRozszerzenie
         private System.Windows.Forms.Label labelWzorzecPlik;
         private System.Windows.Forms.TextBox textBoxNaglowekWysokoscAkt;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
-        private System.Windows.Forms.NumericUpDown numericUpDownNaglowekWyskoscNowa;
+        private System.Windows.Forms.NumericUpDown numericUpDownNaglowekWysokoscNowa;
         private System.Windows.Forms.Button btnZamknij;
         private System.Windows.Forms.GroupBox groupBoxWzorzec;
         private System.Windows.Forms.GroupBox groupBoxNaglowekWysokosc;
@@ -68,7 +68,7 @@ namespace GTRozszerzenie
             this.labelWzorzecPlik = new System.Windows.Forms.Label();
             this.textBoxNaglowekWysokoscAkt = new System.Windows.Forms.TextBox();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            this.numericUpDownNaglowekWyskoscNowa = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownNaglowekWysokoscNowa = new System.Windows.Forms.NumericUpDown();
             this.btnZamknij = new System.Windows.Forms.Button();
             this.groupBoxWzorzec = new System.Windows.Forms.GroupBox();
             this.groupBoxNaglowekWysokosc = new System.Windows.Forms.GroupBox();
@@ -81,7 +81,7 @@ namespace GTRozszerzenie
             this.contextMenuNaglowekWysokosc = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuItemNaglowekWysokoscMinimalna = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemNaglowekWysokoscAktualna = new System.Windows.Forms.ToolStripMenuItem();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownNaglowekWyskoscNowa)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownNaglowekWysokoscNowa)).BeginInit();
             this.groupBoxWzorzec.SuspendLayout();
             this.groupBoxNaglowekWysokosc.SuspendLayout();
             this.contextMenuNaglowekWysokosc.SuspendLayout();
@@ -155,23 +155,23 @@ namespace GTRozszerzenie
             this.openFileDialog.Filter = "Pliki raportów|*.rpt|Wszystkie pliki|*.*";
             this.openFileDialog.RestoreDirectory = true;
             // 
-            // numericUpDownNaglowekWyskoscNowa
+            // numericUpDownNaglowekWysokoscNowa
             // 
-            this.numericUpDownNaglowekWyskoscNowa.DecimalPlaces = 2;
-            this.numericUpDownNaglowekWyskoscNowa.Increment = new decimal(new int[] {
+            this.numericUpDownNaglowekWysokoscNowa.DecimalPlaces = 2;
+            this.numericUpDownNaglowekWysokoscNowa.Increment = new decimal(new int[] {
             1,
             0,
             0,
             131072});
-            this.numericUpDownNaglowekWyskoscNowa.Location = new System.Drawing.Point(396, 16);
-            this.numericUpDownNaglowekWyskoscNowa.Maximum = new decimal(new int[] {
+            this.numericUpDownNaglowekWysokoscNowa.Location = new System.Drawing.Point(396, 16);
+            this.numericUpDownNaglowekWysokoscNowa.Maximum = new decimal(new int[] {
             99,
             0,
             0,
             0});
-            this.numericUpDownNaglowekWyskoscNowa.Name = "numericUpDownNaglowekWyskoscNowa";
-            this.numericUpDownNaglowekWyskoscNowa.Size = new System.Drawing.Size(52, 20);
-            this.numericUpDownNaglowekWyskoscNowa.TabIndex = 5;
+            this.numericUpDownNaglowekWysokoscNowa.Name = "numericUpDownNaglowekWysokoscNowa";
+            this.numericUpDownNaglowekWysokoscNowa.Size = new System.Drawing.Size(52, 20);
+            this.numericUpDownNaglowekWysokoscNowa.TabIndex = 5;
             // 
             // btnZamknij
             // 
@@ -206,7 +206,7 @@ namespace GTRozszerzenie
             this.groupBoxNaglowekWysokosc.Controls.Add(this.linkLabelWysokoscNowa);
             this.groupBoxNaglowekWysokosc.Controls.Add(this.textBoxNaglowekWysokoscMin);
             this.groupBoxNaglowekWysokosc.Controls.Add(this.textBoxNaglowekWysokoscAkt);
-            this.groupBoxNaglowekWysokosc.Controls.Add(this.numericUpDownNaglowekWyskoscNowa);
+            this.groupBoxNaglowekWysokosc.Controls.Add(this.numericUpDownNaglowekWysokoscNowa);
             this.groupBoxNaglowekWysokosc.Enabled = false;
             this.groupBoxNaglowekWysokosc.Location = new System.Drawing.Point(4, 48);
             this.groupBoxNaglowekWysokosc.Name = "groupBoxNaglowekWysokosc";
@@ -314,7 +314,7 @@ namespace GTRozszerzenie
             this.Name = "formMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Zmiana wysokości nagłówka dla InsERT GT";
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownNaglowekWyskoscNowa)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownNaglowekWysokoscNowa)).EndInit();
             this.groupBoxWzorzec.ResumeLayout(false);
             this.groupBoxWzorzec.PerformLayout();
             this.groupBoxNaglowekWysokosc.ResumeLayout(false);

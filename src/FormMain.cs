@@ -100,8 +100,8 @@ namespace GTRozszerzenie
 
                 // Minimum is set before Value, so the current height is never below the allowed
                 // minimum when it is assigned.
-                numericUpDownNaglowekWyskoscNowa.Minimum = reportHeaderHeightCmMin;
-                numericUpDownNaglowekWyskoscNowa.Value = reportHeaderHeightCm;
+                numericUpDownNaglowekWysokoscNowa.Minimum = reportHeaderHeightCmMin;
+                numericUpDownNaglowekWysokoscNowa.Value = reportHeaderHeightCm;
 
                 btnZapiszJako.Enabled = true;
             }
@@ -111,8 +111,8 @@ namespace GTRozszerzenie
                 groupBoxNaglowekWysokosc.Enabled = false;
                 textBoxNaglowekWysokoscMin.Text = "0,00";
                 textBoxNaglowekWysokoscAkt.Text = "0,00";
-                numericUpDownNaglowekWyskoscNowa.Minimum = 0.00m;
-                numericUpDownNaglowekWyskoscNowa.Value = 0.00m;
+                numericUpDownNaglowekWysokoscNowa.Minimum = 0.00m;
+                numericUpDownNaglowekWysokoscNowa.Value = 0.00m;
                 btnZapiszJako.Enabled = false;
 
                 string sMessage = "Otwarcie wzorca wydruku nie powiodło się !" + Environment.NewLine;
@@ -164,7 +164,7 @@ namespace GTRozszerzenie
                 // The minimum is read back from the text box, so it goes through the same rounding
                 // as the chosen value, and the current culture must parse the text it wrote.
                 int reportHeaderHeightMin = CmToTwip(decimal.Parse(textBoxNaglowekWysokoscMin.Text));
-                int reportHeaderHeight = CmToTwip(numericUpDownNaglowekWyskoscNowa.Value);
+                int reportHeaderHeight = CmToTwip(numericUpDownNaglowekWysokoscNowa.Value);
 
                 Cursor.Current = Cursors.WaitCursor;
                 try
@@ -202,12 +202,12 @@ namespace GTRozszerzenie
 
         private void menuItemNaglowekWysokoscMinimalna_Click(object sender, EventArgs e)
         {
-            numericUpDownNaglowekWyskoscNowa.Value = decimal.Parse(textBoxNaglowekWysokoscMin.Text);
+            numericUpDownNaglowekWysokoscNowa.Value = decimal.Parse(textBoxNaglowekWysokoscMin.Text);
         }
 
         private void menuItemNaglowekWysokoscAktualna_Click(object sender, EventArgs e)
         {
-            numericUpDownNaglowekWyskoscNowa.Value = decimal.Parse(textBoxNaglowekWysokoscAkt.Text);
+            numericUpDownNaglowekWysokoscNowa.Value = decimal.Parse(textBoxNaglowekWysokoscAkt.Text);
         }
 
         private static decimal TwipToCm(int value)

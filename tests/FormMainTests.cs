@@ -90,7 +90,7 @@ namespace GTRozszerzenie.Tests
                 Answer(Get<Button>("btnWzorzecPlik").PerformClick, Choose(path));
                 LinkLabel link = Get<LinkLabel>("linkLabelWysokoscNowa");
                 ContextMenuStrip menu = Get<ContextMenuStrip>("contextMenuNaglowekWysokosc");
-                NumericUpDown nowa = Get<NumericUpDown>("numericUpDownNaglowekWyskoscNowa");
+                NumericUpDown nowa = Get<NumericUpDown>("numericUpDownNaglowekWysokoscNowa");
 
                 ClickLink(link, MouseButtons.Right);
                 Assert.False(menu.Visible);
@@ -114,7 +114,7 @@ namespace GTRozszerzenie.Tests
             Run(() =>
             {
                 Answer(Get<Button>("btnWzorzecPlik").PerformClick, Choose(path));
-                Get<NumericUpDown>("numericUpDownNaglowekWyskoscNowa").Text = "4,00"; // typed
+                Get<NumericUpDown>("numericUpDownNaglowekWysokoscNowa").Text = "4,00"; // typed
                 // The dialog offers "<name> - Kopia.rpt" in the template's folder
                 Answer(Get<Button>("btnZapiszJako").PerformClick, Accept);
             });
@@ -188,7 +188,7 @@ namespace GTRozszerzenie.Tests
             Assert.Equal(path, Get<TextBox>("textBoxWzorzecPlik").Text);
             Assert.Equal(min, Get<TextBox>("textBoxNaglowekWysokoscMin").Text);
             Assert.Equal(akt, Get<TextBox>("textBoxNaglowekWysokoscAkt").Text);
-            NumericUpDown nowa = Get<NumericUpDown>("numericUpDownNaglowekWyskoscNowa");
+            NumericUpDown nowa = Get<NumericUpDown>("numericUpDownNaglowekWysokoscNowa");
             Assert.Equal(decimal.Parse(min), nowa.Minimum);
             Assert.Equal(decimal.Parse(akt), nowa.Value);
             Assert.Equal(enabled, Get<GroupBox>("groupBoxNaglowekWysokosc").Enabled);
