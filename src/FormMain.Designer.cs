@@ -280,7 +280,7 @@ namespace GTRozszerzenie
             this.contextMenuNaglowekWysokosc.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuItemNaglowekWysokoscMinimalna,
             this.menuItemNaglowekWysokoscAktualna});
-            this.contextMenuNaglowekWysokosc.Name = "contextMenuStripNowyKolor";
+            this.contextMenuNaglowekWysokosc.Name = "contextMenuNaglowekWysokosc";
             this.contextMenuNaglowekWysokosc.Size = new System.Drawing.Size(132, 48);
             // 
             // menuItemNaglowekWysokoscMinimalna
